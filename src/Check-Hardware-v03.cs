@@ -26,7 +26,7 @@ internal static class Program
                 // written.
                 ReportTemplate template = ReportTemplate.Create(args[2], int.Parse(args[3]));
                 // Written as UTF-8 without a byte order mark, unlike the other outputs.
-                WriteTextFile(args[1], JoinStrings(FormatText("TriOS={0}; Software={1}", template.First, template.Second), template.Render()));
+                WriteTextFile(args[1], JoinStrings(FormatText("TriOS={0}; Software={1}", template.TriOS, template.Software), template.Render()));
                 return 0;
             }
 

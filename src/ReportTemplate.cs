@@ -5,14 +5,14 @@ using System;
 /// </summary>
 internal class ReportTemplate
 {
-    public string First;
-    public int Second;
+    public string TriOS;
+    public int Software;
 
-    public static ReportTemplate Create(string first, int second)
+    public static ReportTemplate Create(string triOS, int software)
     {
         ReportTemplate template = new ReportTemplate();
-        template.First = first;
-        template.Second = second;
+        template.TriOS = triOS;
+        template.Software = software;
         return template;
     }
 
