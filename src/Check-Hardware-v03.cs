@@ -7,12 +7,10 @@ using System.Windows.Forms;
 
 internal static class Program
 {
-    private static Action<string> outputCallback;
-
     [DllImport("user32.dll", EntryPoint = "SetProcessDPIAware")]
     private static extern bool SetProcessDPIAware();
 
-    [System.STAThread, MethodImpl(MethodImplOptions.NoInlining)]
+    [STAThread, MethodImpl(MethodImplOptions.NoInlining)]
     static int Main(string[] args)
     {
         // one-shot
@@ -46,11 +44,7 @@ internal static class Program
         {
             StatusMonitor monitor = new StatusMonitor();
             // A no-op stands in so the monitor always gets a callback.
-            if (outputCallback == null)
-            {
-                outputCallback = new Action<string>(IgnoreOutput);
-            }
-            monitor.SetOutputCallback(outputCallback);
+            monitor.SetOutputCallback(IgnoreOutput);
             string results = monitor.Build();
             // Without a path the results are built and discarded, still returning 0.
             if (2 <= args.Length)

@@ -26,8 +26,7 @@ internal class TestResult {
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            TestOutcome outcome = Outcome;
-            switch (outcome)
+            switch (Outcome)
             {
                 case TestOutcome.Pass:
                     return Module.ah<string>(-1126401010);
